@@ -73,8 +73,8 @@ public class gen_lok : MonoBehaviour
                 curPosition.z = Temp;
                 transform.position = curPosition;
                 // The integer overload excludes the upper bound, so this picks a value from 1 to
-                // 12.
-                rnd_ = Random.Range(1, 13);
+                // 20.
+                rnd_ = Random.Range(1, 21);
                 // Exactly one layout matching rnd_ is enabled, together with all of its children.
                 if (rnd_ == 1) comb_01.gameObject.SetActiveRecursively(true);
                 if (rnd_ == 2) comb_02.gameObject.SetActiveRecursively(true);

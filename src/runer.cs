@@ -522,9 +522,9 @@ public class runer : MonoBehaviour {
 			// 100 it sits at the top of the bar, and at 0 it sits 562 units lower.
 			GUI.DrawTexture(new Rect(10, Screen.height/2 - 662 * scale_/2 + 562 * scale_/100 * (100 - brain_), 100 * scale_, 100 * scale_), DS_bar);
 			
-			// Distances from 1000 on are shown as thousands plus a second digit taken from the
-			// same formula as speed_mow. It is not a true decimal fraction and can exceed 9.
-			if(Mathf.Ceil(transform.position.z) >= 1000)GUI.Label(new Rect(Screen.width - 200 * scale_, 130 * scale_, 100, 20), Mathf.Floor(transform.position.z/1000) + "." + Mathf.Floor((transform.position.z - Mathf.Floor(transform.position.z/1000))/100) + " ", text_st);
+			// Distances from 1000 on are shown as thousands, a dot and the hundreds digit, so 1500
+			// reads 1.5.
+			if(Mathf.Ceil(transform.position.z) >= 1000)GUI.Label(new Rect(Screen.width - 200 * scale_, 130 * scale_, 100, 20), Mathf.Floor(transform.position.z/1000) + "." + Mathf.Floor((transform.position.z - Mathf.Floor(transform.position.z/1000)*1000)/100) + " ", text_st);
 			if(Mathf.Ceil(transform.position.z) < 1000)GUI.Label(new Rect(Screen.width - 200 * scale_, 130 * scale_, 100, 20), Mathf.Ceil(transform.position.z) + " ", text_st);
 			
 			GUI.Label(new Rect(Screen.width - 230 * scale_, 230 * scale_, 100, 20), "x " + (1+speed_mow), text_st);
@@ -568,7 +568,7 @@ public class runer : MonoBehaviour {
 			
 			GUI.DrawTexture(new Rect(0 , -5, 709 * scale_, 636 * scale_), game_over);
 			
-			if(Mathf.Ceil(transform.position.z) >= 1000)GUI.Label(new Rect(Screen.width - 190 * scale_, 350 * scale_, 100, 20), Mathf.Floor(transform.position.z/1000) + "." + Mathf.Floor((transform.position.z - Mathf.Floor(transform.position.z/1000))/100) + " ", text_st);
+			if(Mathf.Ceil(transform.position.z) >= 1000)GUI.Label(new Rect(Screen.width - 190 * scale_, 350 * scale_, 100, 20), Mathf.Floor(transform.position.z/1000) + "." + Mathf.Floor((transform.position.z - Mathf.Floor(transform.position.z/1000)*1000)/100) + " ", text_st);
 			if(Mathf.Ceil(transform.position.z) < 1000)GUI.Label(new Rect(Screen.width - 190 * scale_, 350 * scale_, 100, 20), Mathf.Ceil(transform.position.z) + " ", text_st);
 			
 			GUI.Label(new Rect(0 , 350 * scale_, 100, 20), " " + (ochki_ + Mathf.Ceil(transform.position.z / 10*(1+speed_mow))), text_st_l);
