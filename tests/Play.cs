@@ -33,6 +33,27 @@ public abstract class Play
         Do("click 300 350");
     }
 
+    // What the engine printed while the commands ran.
+    protected static string Printed(params string[] commands)
+    {
+        TextWriter console = Console.Out;
+        var output = new StringWriter();
+        Console.SetOut(output);
+        try { Do(commands); }
+        finally { Console.SetOut(console); }
+        return output.ToString();
+    }
+
+    // Puts the hero, and the lane markers that it runs between, at that distance.
+    protected static void Teleport(float z)
+    {
+        foreach (string name in new[] { "Zomby", "pos_1", "pos_2", "pos_3" })
+        {
+            Transform moved = Find(name).transform;
+            moved.position = new Vector3(moved.position.x, moved.position.y, z);
+        }
+    }
+
     protected static GameObject Find(string name) => Engine.objects.Find(o => o.name == name);
     protected static runer Hero => Find("Zomby").GetComponent<runer>();
 }

@@ -16,4 +16,22 @@ public class StartTests : Play
         Do("wait 0.1");
         Assert.Equal("logo", Engine.scene);
     }
+
+    [Fact]
+    public void LogoFillsTheScreenWidthThenLoadsHelpAfterThreeSeconds()
+    {
+        Start("logo");
+        Assert.Contains("DrawTexture (0,150 450x450) a", Do("wait 2.9"));
+        Do("wait 0.2");
+        Assert.Equal("help", Engine.scene);
+    }
+
+    [Fact]
+    public void HelpFillsTheScreenWidthThenLoadsMenuOnAnyKey()
+    {
+        Start("help");
+        Assert.Contains("DrawTexture (0,-24 450x799) logo", Do("wait 4"));
+        Do("key S");
+        Assert.Equal("menu", Engine.scene);
+    }
 }
