@@ -42,7 +42,7 @@ public class PickupTests : Play
         Do("wait 2.6");
         Assert.Equal(100, Hero.brain_);
         Assert.Equal(2, Hero.brain_save);
-        Teleport(250);
+        Teleport(230);
         Do("wait 0.01");
         Assert.Equal(1.1f, Time.timeScale, 3);
         Do("click 60 690", "wait 0.01");
