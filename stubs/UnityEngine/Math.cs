@@ -25,7 +25,7 @@ namespace UnityEngine
         // A critically damped spring toward target that reaches it in about smoothTime seconds.
         public static Vector3 SmoothDamp(Vector3 current, Vector3 target, ref Vector3 currentVelocity, float smoothTime)
         {
-            float dt = Time.deltaTime, omega = 2 / Mathf.Max(0.0001f, smoothTime), k = omega * dt;
+            float dt = Time.deltaTime, omega = 2 / MathF.Max(0.0001f, smoothTime), k = omega * dt;
             float decay = 1 / (1 + k + 0.48f * k * k + 0.235f * k * k * k);
             Vector3 change = current - target, temp = (currentVelocity + change * omega) * dt;
             currentVelocity = (currentVelocity - temp * omega) * decay;
@@ -38,6 +38,7 @@ namespace UnityEngine
         public float x, y, z, w;
         public Quaternion(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
         public static Quaternion identity => new Quaternion(0, 0, 0, 1);
+        const float Deg2Rad = MathF.PI / 180, Rad2Deg = 180 / MathF.PI;
 
         public static Quaternion operator *(Quaternion a, Quaternion b) => new Quaternion(
             a.w * b.x + a.x * b.w + a.y * b.z - a.z * b.y,
@@ -58,7 +59,7 @@ namespace UnityEngine
 
         static Quaternion Axis(Vector3 axis, float degrees)
         {
-            float half = degrees * Mathf.Deg2Rad / 2, s = MathF.Sin(half);
+            float half = degrees * Deg2Rad / 2, s = MathF.Sin(half);
             return new Quaternion(axis.x * s, axis.y * s, axis.z * s, MathF.Cos(half));
         }
 
@@ -77,11 +78,11 @@ namespace UnityEngine
             }
         }
 
-        static float Degrees(float radians) => (radians * Mathf.Rad2Deg % 360 + 360) % 360;
+        static float Degrees(float radians) => (radians * Rad2Deg % 360 + 360) % 360;
 
         public static Quaternion LookRotation(Vector3 forward) => Euler(
-            MathF.Atan2(-forward.y, MathF.Sqrt(forward.x * forward.x + forward.z * forward.z)) * Mathf.Rad2Deg,
-            MathF.Atan2(forward.x, forward.z) * Mathf.Rad2Deg, 0);
+            MathF.Atan2(-forward.y, MathF.Sqrt(forward.x * forward.x + forward.z * forward.z)) * Rad2Deg,
+            MathF.Atan2(forward.x, forward.z) * Rad2Deg, 0);
     }
 
     public struct Rect
@@ -94,11 +95,9 @@ namespace UnityEngine
 
     public static class Mathf
     {
-        public const float Deg2Rad = MathF.PI / 180, Rad2Deg = 180 / MathF.PI;
         public static float Sin(float f) => MathF.Sin(f);
         public static float Floor(float f) => MathF.Floor(f);
         public static float Ceil(float f) => MathF.Ceiling(f);
-        public static float Max(float a, float b) => MathF.Max(a, b);
     }
 
     public static class Random
