@@ -249,10 +249,10 @@ public class runer : MonoBehaviour {
 			
 			//Если бонус замедления включен
 			if(slow) {
-				// While the slow bonus is active, the fixed 0.5 replaces both the pause freeze and
-				// the distance-based speed-up. slow_time is counted down in scaled time, so the
-				// bonus lasts slow_time seconds of game time.
-				Time.timeScale = 0.5f; //замедление
+				// While the slow bonus is active, the fixed 0.5 replaces the distance-based
+				// speed-up; a pause still freezes time. slow_time is counted down in scaled time,
+				// so the bonus lasts slow_time seconds of game time.
+				if(pause_on) Time.timeScale = 0; else Time.timeScale = 0.5f; //замедление
 				slow_time -= Time.deltaTime; 
 				if(slow_time <= 0) slow = false; //выключение
 			} else {

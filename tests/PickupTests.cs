@@ -59,7 +59,11 @@ public class PickupTests : Play
         Do("wait 1");
         Assert.Equal(0.5f, Time.timeScale);
         Assert.NotNull(Find("slow_effect"));
-        Do("wait 10");
+        Do("click 380 690", "wait 0.01");
+        float z = Z;
+        Do("wait 1");
+        Assert.Equal(z, Z);
+        Do("click 320 280", "wait 10");
         Assert.Equal(1, Time.timeScale);
     }
 
