@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Time = UnityEngine.Time;
 
 [Serializable]
 public class help : MonoBehaviour

@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using Mathf = UnityEngine.Mathf;
-using Vector2 = UnityEngine.Vector2;
 
 [Serializable]
 public class izgib_Locko : MonoBehaviour
@@ -25,6 +23,6 @@ public class izgib_Locko : MonoBehaviour
         // x swings between -100 and 100 over about 628 frames; y stays at -60.
         Offset = new Vector2(amplitude * Mathf.Sin(previous / 100), -60);
         // Every listed material gets the same offset, so all bent surfaces stay in step.
-        foreach (Material t in Mats) t.SetVector("_QOffset", Offset);
+        foreach (Material material in Mats) material.SetVector("_QOffset", Offset);
     }
 }
