@@ -69,8 +69,7 @@ public class gen_lok : MonoBehaviour
                 var curPosition = transform.position;
                 // Jumps three section lengths ahead, for example 45 * 3 = 135 units with the
                 // default length, which places it beyond the sections that follow.
-                var Temp = transform.position.z + dlinna_ * 3;
-                curPosition.z = Temp;
+                curPosition.z = transform.position.z + dlinna_ * 3;
                 transform.position = curPosition;
                 // The integer overload excludes the upper bound, so this picks a value from 1 to
                 // 20.

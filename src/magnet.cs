@@ -24,6 +24,6 @@ public class magnet : MonoBehaviour
                 transform.Translate(0, 0, speed * Time.deltaTime);
             }
         }
-        else transform.localPosition = new Vector3(0, 0, 0);
+        else transform.localPosition = Vector3.zero;
     }
 }

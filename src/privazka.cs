@@ -21,31 +21,27 @@ public class privazka : MonoBehaviour
         // are off.
         if (pos_x)
         {
-            float p_x = main_obj.transform.position.x;
             Vector3 _vec = transform.position;
-            _vec.x = p_x;
+            _vec.x = main_obj.transform.position.x;
             transform.position = _vec;
         }
         if (pos_y)
         {
-            float p_y = main_obj.transform.position.y;
             Vector3 _vec = transform.position;
-            _vec.y = p_y;
+            _vec.y = main_obj.transform.position.y;
             transform.position = _vec;
         }
         if (pos_z)
         {
-            float p_z = main_obj.transform.position.z;
             Vector3 _vec = transform.position;
-            _vec.z = p_z;
+            _vec.z = main_obj.transform.position.z;
             transform.position = _vec;
         }
         // Only the Y Euler angle is replaced; X and Z rotation are kept.
         if (cam_povorot)
         {
-            float p_y = global.pov_cam;
             Vector3 _vec = transform.eulerAngles;
-            _vec.y = p_y;
+            _vec.y = global.pov_cam;
             transform.eulerAngles = _vec;
         }
     }

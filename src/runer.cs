@@ -196,7 +196,7 @@ public class runer : MonoBehaviour {
 		
 		audio.volume = global.sound_volume * 0.7f;
 		
-		CapsuleCollider capsule = (CapsuleCollider)gameObject.GetComponent(typeof(CapsuleCollider)); //Капсула для прыжка
+		CapsuleCollider capsule = gameObject.GetComponent<CapsuleCollider>(); //Капсула для прыжка
 		
 		if(transform.position.z >= 2000) global.achive_1 = true;
 		if(transform.position.z >= 5000) global.achive_2 = true; 
@@ -344,8 +344,7 @@ public class runer : MonoBehaviour {
 				// The height follows a sine arc reaching 1.5. With time_jump_off = 2 the phase
 				// runs to 3.5 radians, which goes slightly past pi, so y dips below 0 near the
 				// end. Landing therefore waits for y <= 0.2, then snaps to 0.
-				float forY = 1.5f * Mathf.Sin((time_jump/time_jump_off)*3.5f);
-				transform.position = new Vector3(transform.position.x, forY, transform.position.z);
+				transform.position = new Vector3(transform.position.x, 1.5f * Mathf.Sin((time_jump/time_jump_off)*3.5f), transform.position.z);
 				time_jump += Time.deltaTime;
 				if(time_jump >= time_jump_off) if(transform.position.y <= 0.2f) {
 					

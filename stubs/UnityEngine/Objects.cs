@@ -97,8 +97,7 @@ namespace UnityEngine
             foreach (Transform child in transform.children) child.gameObject.SetActiveRecursively(state);
         }
 
-        public T GetComponent<T>() where T : Component => (T)GetComponent(typeof(T));
-        public Component GetComponent(Type type) => components.Find(type.IsInstanceOfType);
+        public T GetComponent<T>() where T : Component => (T)components.Find(c => c is T);
 
         // As the engine's loader does, a new script's unset styles, strings and arrays are filled.
         public T AddComponent<T>() where T : Component, new()
